@@ -1,0 +1,11 @@
+[@System.Serializable]
+public class nuevaescena : UnityEngine.MonoBehaviour {
+    public nuevaescena() {
+    }
+    /// <summary>
+    /// Fires for any collider entering, since nothing checks what entered.
+    /// </summary>
+    public virtual void OnTriggerEnter() => UnityEngine.Application.LoadLevel("felicidades");
+    public virtual void Main() {
+    }
+}
