@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// One class, so that the scripts' static state and the console are never shared by two tests at once.
+public class RaceTests
+{
+    readonly StringWriter output = new StringWriter();
+
+    public RaceTests()
+    {
+        MedirTiempo.terminado = false;
+        MejorVuelta.isFinished = false;
+        Application.loadedLevelName = null;
+        File.Delete(PlayerPrefs.FileName);
+        Console.SetOut(output);
+    }
+
+    [Fact]
+    public void MedirTiempo1StartsAtMetaAndRunsInTheAir()
+    {
+        var race = new Carrera();
+        race.Frame("0.5 road");
+        Assert.Equal("0", race.tiempo1.text);
+        race.Frame("0.25 Meta");
+        race.Frame("0.125 -");
+        Assert.Equal("0.375", race.tiempo1.text);
+    }
+
+    [Fact]
+    public void CheckpointTakesALapForEachCheckpointAndEndsTheGame()
+    {
+        var race = new Carrera();
+        race.Frame("0.1 road enter checkpoint");
+        race.Frame("0.1 road enter road");
+        Assert.Contains("LAPS 2", output.ToString());
+        Assert.DoesNotContain("LAPS 1", output.ToString());
+        race.Frame("0.1 road enter checkpoint");
+        Assert.Null(Application.loadedLevelName);
+        Assert.False(race.Frame("0.1 road enter checkpoint"));
+        Assert.Equal("PanelGameOver", Application.loadedLevelName);
+    }
+
+    [Theory]
+    [InlineData("exitt", "PanelGameOver")]
+    [InlineData("panel", "cochespruebaconf")]
+    public void ClickShowsAnAdThenLoadsItsLevel(string target, string level)
+    {
+        Assert.False(new Carrera().Frame("0.1 road click " + target));
+        Assert.Matches("interstitial ad.*\\s+LoadLevel " + level, output.ToString());
+    }
+
+    [Fact]
+    public void FinishTriggerLoadsFelicidades()
+    {
+        Assert.False(new Carrera().Frame("0.1 road enter Finish"));
+        Assert.Equal("felicidades", Application.loadedLevelName);
+    }
+}
