@@ -40,7 +40,7 @@ public class MedirTiempo : MonoBehaviour
 
         {
 
-            terminado = false;
+            terminado = true;
 
         }
 

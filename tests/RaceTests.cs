@@ -18,14 +18,16 @@ public class RaceTests
     }
 
     [Fact]
-    public void MedirTiempo1StartsAtMetaAndRunsInTheAir()
+    public void ClocksStartAtMetaAndRunInTheAir()
     {
         var race = new Carrera();
         race.Frame("0.5 road");
         Assert.Equal("0", race.tiempo1.text);
+        Assert.Equal("Time Elapsed\n0", race.tiempo.text);
         race.Frame("0.25 Meta");
         race.Frame("0.125 -");
         Assert.Equal("0.375", race.tiempo1.text);
+        Assert.Equal("Time Elapsed\n0.375", race.tiempo.text);
     }
 
     [Fact]
