@@ -56,7 +56,7 @@ public class MejorVuelta : MonoBehaviour {
 
 
 
-    public virtual void awake()
+    public virtual void Awake()
 
     {
 
@@ -67,7 +67,7 @@ public class MejorVuelta : MonoBehaviour {
 
 
 
-    public virtual void onGUI()
+    public virtual void OnGUI()
 
     {
 
@@ -122,6 +122,8 @@ public class MejorVuelta : MonoBehaviour {
             }
 
         }
+
+        Main();
 
     }
 

@@ -24,10 +24,42 @@ public class RaceTests
         race.Frame("0.5 road");
         Assert.Equal("0", race.tiempo1.text);
         Assert.Equal("Time Elapsed\n0", race.tiempo.text);
+        Assert.Equal("Time elapse\n0", race.guiTime.text);
         race.Frame("0.25 Meta");
         race.Frame("0.125 -");
         Assert.Equal("0.375", race.tiempo1.text);
         Assert.Equal("Time Elapsed\n0.375", race.tiempo.text);
+        Assert.Equal("Time elapse\n0.25", race.guiTime.text);
+    }
+
+    [Fact]
+    public void StoredBestShowsWhenTheSceneLoads()
+    {
+        PlayerPrefs.SetFloat("BestTime96", 12.5f);
+        PlayerPrefs.SetString("PlayerName", "Ana");
+        Assert.Equal("Best Time\nTime: 12.5\nName: Ana", new Carrera().highScore.text);
+    }
+
+    [Theory]
+    [InlineData(0.5f, 0.25f, "Player")]
+    [InlineData(0.1f, 0.1f, "Ana")]
+    public void FinishedRunUnderTheBestIsStored(float best, float stored, string name)
+    {
+        PlayerPrefs.SetFloat("BestTime96", best);
+        PlayerPrefs.SetString("PlayerName", "Ana");
+        new Carrera().Frame("0.25 Meta");
+        Assert.Equal(stored, PlayerPrefs.GetFloat("BestTime96"));
+        Assert.Equal(name, PlayerPrefs.GetString("PlayerName"));
+    }
+
+    [Fact]
+    public void OkButtonHidesOnAClickInsideIt()
+    {
+        var race = new Carrera();
+        race.Frame("0.1 road click 500 160");
+        Assert.True(race.mejor.isVisible);
+        race.Frame("0.1 road click 600 160");
+        Assert.False(race.mejor.isVisible);
     }
 
     [Fact]
