@@ -34,21 +34,21 @@ public class MejorVuelta : MonoBehaviour {
 
 
 
-        // Only runs while the wheel is grounded, so the time and its label pause while airborne.
+        // Only the finish line is read from the ground; the time runs in the air too, until Meta.
         if (myWC.GetGroundHit (out hit)) {
 
-			// Static and never cleared in this class, so it stays true across frames.
+			// Static, so it stays true across frames until Awake clears it for a race loaded again.
 			if (hit.collider.gameObject.tag == "Meta") isFinished = true;
 
-			if (isFinished == true)
-
-                pastTime += Time.deltaTime;
-
-
-
-			guiTime.text = "Time elapse\n" + pastTime;
-
 		}
+
+		if (isFinished == false)
+
+            pastTime += Time.deltaTime;
+
+
+
+		guiTime.text = "Time elapse\n" + pastTime;
 
 	}
 
@@ -59,6 +59,8 @@ public class MejorVuelta : MonoBehaviour {
     public virtual void Awake()
 
     {
+
+        isFinished = false;
 
         // GetFloat gives 0 when no best time has been stored yet.
         highScore.text = "Best Time" + "\n" + "Time: " + PlayerPrefs.GetFloat("BestTime96") + "\nName: " + PlayerPrefs.GetString("PlayerName");
@@ -107,7 +109,7 @@ public class MejorVuelta : MonoBehaviour {
 
                 GUI.Label(new Rect(235, 60, 1000, 50), "Congratulations! You complete the race in " + pastTime + " seconds, which is a new record!");
 
-                GUI.Label(new Rect(235, 60, 1000, 50), "Please Enter Your Name below:");
+                GUI.Label(new Rect(235, 110, 1000, 50), "Please Enter Your Name below:");
 
                 PlayerPrefs.SetString("PlayerName", playerName);
 

@@ -11,25 +11,24 @@ public class RaceTests
     public RaceTests()
     {
         MedirTiempo.terminado = false;
-        MejorVuelta.isFinished = false;
         Application.loadedLevelName = null;
         File.Delete(PlayerPrefs.FileName);
         Console.SetOut(output);
     }
 
     [Fact]
-    public void ClocksStartAtMetaAndRunInTheAir()
+    public void ClocksRunInTheAirAndMetaStartsOrStopsThem()
     {
         var race = new Carrera();
         race.Frame("0.5 road");
+        race.Frame("0.125 -");
         Assert.Equal("0", race.tiempo1.text);
         Assert.Equal("Time Elapsed\n0", race.tiempo.text);
-        Assert.Equal("Time elapse\n0", race.guiTime.text);
         race.Frame("0.25 Meta");
         race.Frame("0.125 -");
         Assert.Equal("0.375", race.tiempo1.text);
         Assert.Equal("Time Elapsed\n0.375", race.tiempo.text);
-        Assert.Equal("Time elapse\n0.25", race.guiTime.text);
+        Assert.Equal("Time elapse\n0.625", race.guiTime.text);
     }
 
     [Fact]
@@ -47,7 +46,10 @@ public class RaceTests
     {
         PlayerPrefs.SetFloat("BestTime96", best);
         PlayerPrefs.SetString("PlayerName", "Ana");
-        new Carrera().Frame("0.25 Meta");
+        var race = new Carrera();
+        race.Frame("0.25 road");
+        race.Frame("0.125 Meta");
+        new Carrera().Frame("0.1 road");
         Assert.Equal(stored, PlayerPrefs.GetFloat("BestTime96"));
         Assert.Equal(name, PlayerPrefs.GetString("PlayerName"));
     }
