@@ -1,6 +1,6 @@
 using UnityEngine;
 
-[System.SerializableAttribute]
+[System.Serializable]
 public class exitt : MonoBehaviour {
 
 	/// <summary>

@@ -1,7 +1,5 @@
-[@System.Serializable]
+[System.Serializable]
 public class nuevaescena : UnityEngine.MonoBehaviour {
-    public nuevaescena() {
-    }
     /// <summary>
     /// Fires for any collider entering, since nothing checks what entered.
     /// </summary>

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-[System.SerializableAttribute]
+[System.Serializable]
 public class panel : MonoBehaviour {
 
 	public void OnMouseDown(){
